@@ -1,4 +1,6 @@
 using System;
+using System.Threading;
+using System.Threading.Tasks;
 
 namespace BlackBox
 {
@@ -55,6 +57,68 @@ namespace BlackBox
 		public DateTime LastUpdated
 		{
 			get { return _lastUpdated; }
+		}
+	}
+
+	/// <summary>
+	/// Runs RecurringTask off the UI thread every interval (milliseconds) between Start and Stop.
+	/// A run that ends within the timeout (milliseconds) is handed to RecurringTaskCompleted and
+	/// reported through AsynTaskCompleted on the subscriber's UI thread.
+	/// </summary>
+	public abstract class AsynTask
+	{
+		private readonly double _interval;
+		private readonly int _timeout;
+		private readonly object _lock = new object();
+		private Timer _timer;
+
+		public event EventHandler<AsynTaskCompletedEventArgs> AsynTaskCompleted;
+
+		protected AsynTask(double interval) : this(interval, Timeout.Infinite)
+		{
+		}
+
+		protected AsynTask(double interval, int timeout)
+		{
+			_interval = interval;
+			_timeout = timeout;
+		}
+
+		public abstract object RecurringTask();
+
+		public abstract void RecurringTaskCompleted(object state);
+
+		public void Start()
+		{
+			Stop();
+			lock (_lock)
+			{
+				_timer = new Timer(Run, null, (long)_interval, Timeout.Infinite);
+			}
+		}
+
+		public void Stop()
+		{
+			lock (_lock)
+			{
+				_timer?.Dispose();
+				_timer = null;
+			}
+		}
+
+		private void Run(object timerState)
+		{
+			Task<object> run = Task.Run(() => RecurringTask());
+			// A run that faults or outlasts the timeout is not reported.
+			if (Task.WaitAny(new Task[] { run }, _timeout) == 0 && run.Status == TaskStatus.RanToCompletion && _timer != null)
+			{
+				RecurringTaskCompleted(run.Result);
+				StationThreadSync.InvokeDelegate(AsynTaskCompleted, this, new AsynTaskCompletedEventArgs(run.Result, DateTime.Now));
+			}
+			lock (_lock)
+			{
+				_timer?.Change((long)_interval, Timeout.Infinite);
+			}
 		}
 	}
 }

@@ -106,7 +106,7 @@ public static class WhoisServerLoader
                     continue;
                 }
 
-                string[] parts = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+                string[] parts = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                 if (parts.Length == 2)
                 {
                     whoisServers[parts[0].Trim()] = parts[1].Trim();

@@ -67,7 +67,6 @@ namespace DomainGenie
 
                     oLogin.ShowDialog();
 
-                    Application.Exit();
                     Application.Run(new WinGUIMain());
                 }
                 

@@ -139,12 +139,6 @@ namespace DomainGenie.WinGui.Controls
         private void listView_DrawItem(object sender, DrawListViewItemEventArgs e)
         {
             e.DrawDefault = true;
-
-            if (e.Item.Checked == false)
-            {
-                e.Item.Checked = true;
-                e.Item.Checked = false;
-            }
         }
 
         private void listView_MouseClick(object sender, MouseEventArgs e)
@@ -192,11 +186,11 @@ namespace DomainGenie.WinGui.Controls
 
             // The word lists are the .txt files in a "dict" folder beside the assembly.
             var directory = new System.IO.DirectoryInfo(vlcInstallDirectory + "\\dict");
-            FileInfo[] MP3File = directory.GetFiles("*.txt");
+            FileInfo[] MP3File = directory.GetFiles("*.txt").OrderBy(file => file.Name, StringComparer.Ordinal).ToArray();
             count = 1;
             // Index 0 is matched with the "-- Select Dictionary --" entry. Files then get 1, 2,
-            // ... in the order GetFiles returns them, so the dropdown index picks the file at that
-            // position and the dropdown text is never compared.
+            // ... in name order, so the dropdown index picks the file at that position and the
+            // dropdown text is never compared.
             _listDict.Add(new[] { 0, 0 }, "");
 
             foreach (FileInfo file in MP3File)
@@ -865,6 +859,7 @@ namespace DomainGenie.WinGui.Controls
             listViewWords.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             listViewWords.BorderStyle = BorderStyle.FixedSingle;
             listViewWords.CheckBoxes = true;
+            listViewWords.Columns.Add("Word", 180);
             listViewWords.Location = new Point(253, 130);
             listViewWords.Name = "listViewWords";
             listViewWords.Size = new Size(829, 426);

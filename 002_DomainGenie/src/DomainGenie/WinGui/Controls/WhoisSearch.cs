@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Threading;
 
@@ -46,6 +48,34 @@ namespace DomainGenie.WinGui.Controls
         }
         public WhoisSearch()
         {
+        }
+
+        /// <summary>
+        /// Checks each domain against the whois servers in Libs/whois-servers.txt off the UI
+        /// thread: QueryComplete for each row, then LookupComplete with how many are available.
+        /// </summary>
+        public void Lookup(SearchDomains searchDomains)
+        {
+            Task.Run(async () =>
+            {
+                Dictionary<string, string> whoisServers = WhoisServerLoader.LoadWhoisServers();
+                int available = 0;
+                foreach (KeyValuePair<int, string> entry in searchDomains.DomainsList)
+                {
+                    string extension = entry.Value.Substring(entry.Value.LastIndexOf('.') + 1).ToLower().Trim();
+                    string status = "No whois server";
+                    string domainStatus = "Unknown";
+                    if (whoisServers.TryGetValue(extension, out string server))
+                    {
+                        bool isAvailable = await new WhoisChecker(entry.Value, whoisServers).QueryWhoisServerAsync();
+                        available += isAvailable ? 1 : 0;
+                        status = "Checked";
+                        domainStatus = isAvailable ? "Available" : "Taken";
+                    }
+                    ThreadSync.InvokeDelegate(QueryComplete, this, new CellUpdateEventArgs(entry.Key, entry.Value, server ?? string.Empty, status, domainStatus, string.Empty));
+                }
+                ThreadSync.InvokeDelegate(LookupComplete, this, new LookupCompleteEventArgs(string.Format("{0} of {1} domains available", available, searchDomains.DomainsList.Count)));
+            });
         }
         #endregion
     }
