@@ -6,6 +6,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Stubs;
 using Xunit;
@@ -15,13 +16,13 @@ namespace DomainGenie.Tests
     public class LibraryTests
     {
         [Fact]
-        public void BuzzwordsCountHeadlineWordsThroughTheFeedStandIn()
+        public async Task BuzzwordsCountHeadlineWordsThroughTheFeedStandIn()
         {
             TcpListener feeds = FeedServer.Start(new[] { "Solar power plant opens", "Go solar: the city and Trump", "New solar power record" }, 0);
             try
             {
                 Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + ((IPEndPoint)feeds.LocalEndpoint).Port);
-                var buzzwords = new BuzzwordExtractor().GetBuzzwordsAsync().Result;
+                var buzzwords = await new BuzzwordExtractor().GetBuzzwordsAsync();
 
                 Assert.Equal(3, buzzwords["solar"]);
                 Assert.Equal(2, buzzwords["power"]);
@@ -132,7 +133,7 @@ namespace DomainGenie.Tests
         }
 
         [Fact]
-        public void SmartDataReaderDefaultsNullsAndReadsAsync()
+        public async Task SmartDataReaderDefaultsNullsAndReadsAsync()
         {
             DataTable table = new DataTable();
             table.Columns.Add("s", typeof(string));
@@ -148,7 +149,7 @@ namespace DomainGenie.Tests
             table.Rows.Add(DBNull.Value, DBNull.Value, DBNull.Value, DBNull.Value, DBNull.Value, DBNull.Value, DBNull.Value, DBNull.Value, DBNull.Value);
 
             SmartDataReader reader = new SmartDataReader(table.CreateDataReader());
-            Assert.True(reader.ReadAsync().Result);
+            Assert.True(await reader.ReadAsync());
             Assert.Equal("name", reader.GetString("s"));
             Assert.Equal(7, reader.GetInt32("i"));
             Assert.Equal(new DateTime(2026, 1, 2), reader.GetDateTime("d"));
@@ -169,7 +170,7 @@ namespace DomainGenie.Tests
             Assert.Equal(0m, reader.GetDecimal("m"));
             Assert.Equal(0f, reader.GetFloat("r"));
             Assert.Equal(Guid.Empty, reader.GetGuid("g"));
-            Assert.False(reader.ReadAsync().Result);
+            Assert.False(await reader.ReadAsync());
         }
 
         [Fact]

@@ -34,6 +34,21 @@ namespace DomainGenie.Tests
         }
 
         [Fact]
+        public void FailingRunIsNotReported()
+        {
+            // The Web action's browser is never set, so each run throws.
+            StationTask task = new StationTask(20, 1000, 0, ZAction.Web, null);
+            int completed = 0;
+            task.AsynTaskCompleted += (sender, e) => Interlocked.Increment(ref completed);
+
+            task.Start();
+            Thread.Sleep(300);
+            task.Stop();
+
+            Assert.Equal(0, completed);
+        }
+
+        [Fact]
         public void RealAppPathPrefersBinWhenItHoldsAppIni()
         {
             string bin = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bin");
