@@ -20,7 +20,6 @@ namespace DomainGenie
             {
                 header.SwitchSortOrder();
                 ListViewItemSorter = new ActiveGridItemComparer(header);
-                Sort();
             }
         }
     }
