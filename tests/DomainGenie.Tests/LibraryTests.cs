@@ -88,7 +88,7 @@ namespace DomainGenie.Tests
                 }
                 else
                 {
-                    File.Delete(file);
+                    Directory.Delete(dir, true);
                 }
             }
         }
