@@ -74,7 +74,7 @@ public class WhoisChecker
         return whoisResponse.Contains("No match") || whoisResponse.Contains("NOT FOUND");
     }
 
-    private string GetDomainExtension(string domain)
+    internal static string GetDomainExtension(string domain)
     {
         int lastDotIndex = domain.LastIndexOf('.');
         if (lastDotIndex == -1)

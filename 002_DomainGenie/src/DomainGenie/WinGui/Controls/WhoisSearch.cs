@@ -62,7 +62,7 @@ namespace DomainGenie.WinGui.Controls
                 int available = 0;
                 foreach (KeyValuePair<int, string> entry in searchDomains.DomainsList)
                 {
-                    string extension = entry.Value.Substring(entry.Value.LastIndexOf('.') + 1).ToLower().Trim();
+                    string extension = WhoisChecker.GetDomainExtension(entry.Value);
                     string status = "No whois server";
                     string domainStatus = "Unknown";
                     if (whoisServers.TryGetValue(extension, out string server))
