@@ -47,6 +47,7 @@ namespace DomainGenie.Tests
                 random.Items.Add("sky");
                 Find<Button>(main, "BTN_DictClear").PerformClick();
                 Assert.Empty(random.Items);
+                Assert.Equal(0, words.VirtualListSize);
                 Assert.Equal("", Find<TextBox>(main, "txtInfo").Text);
             }
         }

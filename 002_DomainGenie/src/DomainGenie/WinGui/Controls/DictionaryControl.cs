@@ -264,6 +264,7 @@ namespace DomainGenie.WinGui.Controls
             listViewWords.VirtualMode = false;
             lvi = null;
             lvi = new ListViewItem[1];
+            listViewWords.VirtualListSize = 0;
             listViewRandom.Items.Clear();
 
 
@@ -428,6 +429,7 @@ namespace DomainGenie.WinGui.Controls
                 listViewWords.VirtualMode = false;
                 lvi = null;
                 lvi = new ListViewItem[1];
+                listViewWords.VirtualListSize = 0;
 
                 listViewRandom.Items.Clear();
             }
