@@ -90,6 +90,7 @@ namespace BlackBox
 				case ZAction.Timer:
 					break;
 				case ZAction.Web:
+					_wb = new WebBrowser();
 					break;
 				default:
 					return;

@@ -33,19 +33,32 @@ namespace DomainGenie.Tests
             Assert.Equal(afterStop, completed);
         }
 
-        [Fact]
-        public void FailingRunIsNotReported()
+        private class FailingTask : StationTask
         {
-            // The Web action's browser is never set, so each run throws.
-            StationTask task = new StationTask(20, 1000, 0, ZAction.Web, null);
-            int completed = 0;
-            task.AsynTaskCompleted += (sender, e) => Interlocked.Increment(ref completed);
+            public FailingTask() : base(20)
+            {
+            }
 
-            task.Start();
-            Thread.Sleep(300);
-            task.Stop();
+            public override object RecurringTask()
+            {
+                throw new InvalidOperationException();
+            }
+        }
 
-            Assert.Equal(0, completed);
+        [Fact]
+        public void WebRunsAreReportedAndFailingRunsAreNot()
+        {
+            foreach (StationTask task in new[] { new StationTask(20, 1000, 0, ZAction.Web, null), new FailingTask() })
+            {
+                int completed = 0;
+                task.AsynTaskCompleted += (sender, e) => Interlocked.Increment(ref completed);
+
+                task.Start();
+                Thread.Sleep(300);
+                task.Stop();
+
+                Assert.Equal(task is FailingTask, completed == 0);
+            }
         }
 
         [Fact]
