@@ -249,9 +249,10 @@ public class BuzzwordExtractor
             var response = await client.GetStringAsync(rssUrl);
             var doc = XDocument.Parse(response);
 
-            // Extract headline titles from RSS feed items
-            headlines = doc.Descendants("item")
-                           .Select(x => x.Element("title")?.Value)
+            // Extract headline titles from RSS feed items and Atom feed entries
+            XNamespace atom = "http://www.w3.org/2005/Atom";
+            headlines = doc.Descendants("item").Concat(doc.Descendants(atom + "entry"))
+                           .Select(x => (x.Element("title") ?? x.Element(atom + "title"))?.Value)
                            .Where(title => !string.IsNullOrEmpty(title))
                            .ToList();
         }

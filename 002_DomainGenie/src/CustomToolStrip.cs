@@ -49,6 +49,7 @@ public class NumericStringComparer : IComparer
             {
                 return sortOrder == SortOrder.Ascending ? price1.CompareTo(price2) : price2.CompareTo(price1);
             }
+            return sortOrder == SortOrder.Ascending ? string.Compare(priceText1, priceText2) : string.Compare(priceText2, priceText1);
         }
         return 0;
     }

@@ -25,7 +25,7 @@ public class DatabaseManager
         else if (System.Runtime.InteropServices.RuntimeInformation.IsOSPlatform(System.Runtime.InteropServices.OSPlatform.Linux))
         {
 
-            anyFolder = Path.Combine("/var", "FenreLio", sFolder);
+            anyFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "FenreLio", sFolder);
         }
         else
         {

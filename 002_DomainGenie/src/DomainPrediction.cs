@@ -86,6 +86,7 @@ using Microsoft.ML.Data;
             if (string.IsNullOrWhiteSpace(domain))
                 return 0f;
 
+            domain = Regex.Replace(domain, @"^(http://|https://)?(www\.)?", "", RegexOptions.IgnoreCase);
             string[] parts = domain.Split('.')[0].Split('-'); // Extract words before hyphens
             parts = parts.Where(w => !string.IsNullOrWhiteSpace(w))
                          .Select(w => w.ToLower())

@@ -1,6 +1,7 @@
 // Stand-in for the news feeds that BuzzwordExtractor reads, used as an HTTP proxy on 127.0.0.1:
-// every plain HTTP request is answered with one RSS document whose item titles are the lines of
-// a headlines file; CONNECT (the way to an https feed) is refused, as an unreachable feed fails.
+// every plain HTTP request is answered with one RSS document (or, when asked, one Atom feed, the
+// form of the video channel feeds) whose item titles are the lines of a headlines file; CONNECT
+// (the way to an https feed) is refused, as an unreachable feed fails.
 // Start: mono FeedServer.exe headlines.txt [port, default 8080], then set
 // http_proxy=http://127.0.0.1:8080 for the program that calls GetBuzzwordsAsync.
 using System;
@@ -24,11 +25,13 @@ namespace Stubs
 			Thread.Sleep(Timeout.Infinite);
 		}
 
-		public static TcpListener Start(IEnumerable<string> headlines, int port)
+		public static TcpListener Start(IEnumerable<string> headlines, int port, bool atom = false)
 		{
-			XElement channel = new XElement("channel", headlines.Where(line => line.Trim().Length > 0)
-				.Select(line => new XElement("item", new XElement("title", line.Trim()))));
-			byte[] rss = Encoding.UTF8.GetBytes(new XElement("rss", new XAttribute("version", "2.0"), channel).ToString());
+			XNamespace ns = atom ? "http://www.w3.org/2005/Atom" : "";
+			IEnumerable<XElement> items = headlines.Where(line => line.Trim().Length > 0)
+				.Select(line => new XElement(ns + (atom ? "entry" : "item"), new XElement(ns + "title", line.Trim())));
+			byte[] rss = Encoding.UTF8.GetBytes((atom ? new XElement(ns + "feed", items)
+				: new XElement("rss", new XAttribute("version", "2.0"), new XElement("channel", items))).ToString());
 			return LoopbackServer.Start(port, stream =>
 			{
 				StreamReader reader = new StreamReader(stream, Encoding.ASCII);

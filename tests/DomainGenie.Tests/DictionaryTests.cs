@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DomainGenie.WinGui.Controls;
@@ -49,6 +50,30 @@ namespace DomainGenie.Tests
                 Assert.Empty(random.Items);
                 Assert.Equal(0, words.VirtualListSize);
                 Assert.Equal("", Find<TextBox>(main, "txtInfo").Text);
+            }
+        }
+
+        [Fact]
+        public void ReadsDictionariesHeldOpenByAReaderAndLoadsNothingForAMissingOne()
+        {
+            string dict = Path.Combine(Path.GetDirectoryName(typeof(DictionaryControl).Assembly.Location), "dict");
+            string zulu = Path.Combine(dict, "zulu.txt");
+            File.Move(zulu, zulu + ".away");
+            try
+            {
+                // A reader that lets others only read refuses write access, as a read-only install does.
+                using (new FileStream(Path.Combine(dict, "english.txt"), FileMode.Open, FileAccess.Read, FileShare.Read))
+                using (WinGUIMain main = ShowMainWithEnglish())
+                {
+                    Assert.Equal("20  words loaded...", Find<TextBox>(main, "txtInfo").Text);
+                    Find<ComboBox>(main, "ddDict").SelectedIndex = 25; // zulu, whose file is gone
+                    Find<Button>(main, "BTN_Dictionary").PerformClick();
+                    Assert.Equal(0, Find<ListView>(main, "listViewWords").VirtualListSize);
+                }
+            }
+            finally
+            {
+                File.Move(zulu + ".away", zulu);
             }
         }
 

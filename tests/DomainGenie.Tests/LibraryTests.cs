@@ -16,26 +16,32 @@ namespace DomainGenie.Tests
     public class LibraryTests
     {
         [Fact]
-        public async Task BuzzwordsCountHeadlineWordsThroughTheFeedStandIn()
+        public async Task BuzzwordsCountHeadlineWordsOfRssAndAtomFeeds()
         {
-            TcpListener feeds = FeedServer.Start(new[] { "Solar power plant opens", "Go solar: the city and Trump", "New solar power record" }, 0);
-            try
+            // BuzzwordExtractor's shared HttpClient keeps the proxy it first saw: both feeds use one port.
+            int port = 0;
+            foreach (bool atom in new[] { false, true })
             {
-                Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + ((IPEndPoint)feeds.LocalEndpoint).Port);
-                var buzzwords = await new BuzzwordExtractor().GetBuzzwordsAsync();
+                TcpListener feeds = FeedServer.Start(new[] { "Solar power plant opens", "Go solar: the city and Trump", "New solar power record" }, port, atom);
+                port = ((IPEndPoint)feeds.LocalEndpoint).Port;
+                try
+                {
+                    Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + port);
+                    var buzzwords = await new BuzzwordExtractor().GetBuzzwordsAsync();
 
-                Assert.Equal(3, buzzwords["solar"]);
-                Assert.Equal(2, buzzwords["power"]);
-                Assert.Equal(1, buzzwords["city"]);
-                Assert.Equal("solar", buzzwords.Keys.First());
-                Assert.DoesNotContain("the", buzzwords.Keys);
-                Assert.DoesNotContain("and", buzzwords.Keys);
-                Assert.DoesNotContain("trump", buzzwords.Keys);
-                Assert.DoesNotContain("go", buzzwords.Keys);
-            }
-            finally
-            {
-                feeds.Stop();
+                    Assert.Equal(3, buzzwords["solar"]);
+                    Assert.Equal(2, buzzwords["power"]);
+                    Assert.Equal(1, buzzwords["city"]);
+                    Assert.Equal("solar", buzzwords.Keys.First());
+                    Assert.DoesNotContain("the", buzzwords.Keys);
+                    Assert.DoesNotContain("and", buzzwords.Keys);
+                    Assert.DoesNotContain("trump", buzzwords.Keys);
+                    Assert.DoesNotContain("go", buzzwords.Keys);
+                }
+                finally
+                {
+                    feeds.Stop();
+                }
             }
         }
 
@@ -129,7 +135,7 @@ namespace DomainGenie.Tests
             ListViewItem text = new ListViewItem(new[] { "z", "n/a" });
             Assert.True(new NumericStringComparer(1, SortOrder.Ascending).Compare(nine, ten) < 0);
             Assert.True(new NumericStringComparer(1, SortOrder.Descending).Compare(nine, ten) > 0);
-            Assert.Equal(0, new NumericStringComparer(1, SortOrder.Ascending).Compare(nine, text));
+            Assert.True(new NumericStringComparer(1, SortOrder.Ascending).Compare(nine, text) < 0);
         }
 
         [Fact]
@@ -180,6 +186,7 @@ namespace DomainGenie.Tests
             try
             {
                 Assert.True(Directory.Exists(folder));
+                Assert.StartsWith(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), folder);
                 Assert.Equal("DomainGenieTestFolder", Path.GetFileName(folder));
             }
             finally

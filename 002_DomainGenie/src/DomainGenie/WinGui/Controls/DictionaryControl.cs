@@ -196,8 +196,7 @@ namespace DomainGenie.WinGui.Controls
             foreach (FileInfo file in MP3File)
             {
                 var wordcount = 0;
-                // FileMode.Open without a FileAccess opens the file for reading and writing.
-                using (StreamReader r = new StreamReader(new FileStream(file.FullName, FileMode.Open), Encoding.UTF8))
+                using (StreamReader r = new StreamReader(new FileStream(file.FullName, FileMode.Open, FileAccess.Read), Encoding.UTF8))
                 {
                     string line;
                     while ((line = r.ReadLine()) != null)
@@ -284,16 +283,16 @@ namespace DomainGenie.WinGui.Controls
 
             var name = "";
 
-            // name is overwritten on every pass, so after the break it belongs to the key whose
-            // index matches the dropdown.
+            // name is taken only from the key whose index matches the dropdown, so it stays empty
+            // when no file has that index.
             foreach (int[] key in _listDict.Keys)
             {
                 name = string.Empty;
                 wordcount = 0;
-                _listDict.TryGetValue(key, out name);
 
                 if (key[0] == ddDict.SelectedIndex)
                 {
+                    _listDict.TryGetValue(key, out name);
                     wordcount = key[1];
                     break;
                 }
@@ -329,31 +328,34 @@ namespace DomainGenie.WinGui.Controls
             try
             {
                 // Create an instance of StreamReader to read from a file.
-                System.IO.StreamReader sr = new System.IO.StreamReader(domainfile);
-
-                //Read until the end of the file.
-
-
-                while (sr.Peek() != -1)
+                using (System.IO.StreamReader sr = new System.IO.StreamReader(domainfile))
                 {
-                    // Read and display lines from the file until the end of
-                    // the file is reached.
-                    var line = sr.ReadLine();
-                    if (line.Length == 0)
-                    {
-                        continue;
-                    }
-                    domain = line.TrimEnd();
 
-                    lvi[count] = new ListViewItem(domain);
-                    count++;
+                    //Read until the end of the file.
+
+
+                    while (sr.Peek() != -1)
+                    {
+                        // Read and display lines from the file until the end of
+                        // the file is reached.
+                        var line = sr.ReadLine();
+                        if (line.Length == 0)
+                        {
+                            continue;
+                        }
+                        domain = line.TrimEnd();
+
+                        lvi[count] = new ListViewItem(domain);
+                        count++;
+                    }
+                    sr.Close();
                 }
-                sr.Close();
 
             }
             catch (IOException e)
             {
                 Console.WriteLine(e.Message);
+                txtInfo.Text = e.Message;
                 return;
             }
             catch (ArgumentNullException e)
@@ -565,7 +567,7 @@ namespace DomainGenie.WinGui.Controls
 
             if (int_foundletter != -1)
             {
-                if (int_foundletter < zdomain.Length - 4)
+                if (int_foundletter < zdomain.LastIndexOf("."))
                 {
                     zdomain = zdomain.Substring(int_foundletter + 1);
                 }
@@ -591,7 +593,7 @@ namespace DomainGenie.WinGui.Controls
             {
                 if (zdomain.Length > int_foundletter + 1)
                 {
-                    zdomain = zdomain.Substring(int_foundletter);
+                    zdomain = zdomain.Substring(0, int_foundletter);
                 }
             }
 
@@ -600,7 +602,7 @@ namespace DomainGenie.WinGui.Controls
             {
                 if (zdomain.Length > int_foundletter + 1)
                 {
-                    zdomain = zdomain.Substring(int_foundletter);
+                    zdomain = zdomain.Substring(0, int_foundletter);
                 }
             }
 
