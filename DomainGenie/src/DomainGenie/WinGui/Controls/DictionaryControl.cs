@@ -20,7 +20,7 @@ namespace DomainGenie.WinGui.Controls
         [Browsable(false)]
         public bool isAuthorized;
 
-        private ListViewItem[] lvi;
+        private ListViewItem[] wordItems;
 
         private IContainer components;
         private RoundButton BTN_AddRandom;
@@ -38,7 +38,7 @@ namespace DomainGenie.WinGui.Controls
         private ColumnHeader Word;
         private GradientPanel gradientPanel6;
 
-        private string vlcInstallDirectory = string.Empty;
+        private string installDirectory = string.Empty;
         /// <summary>
         /// The int[] keys compare by reference, so an entry can only be found by enumerating the
         /// keys. key[0] is the dropdown index and key[1] is the count of non-empty lines in the
@@ -54,7 +54,7 @@ namespace DomainGenie.WinGui.Controls
 
             // This handler runs after DictionaryControl_Load, which InitializeComponent subscribed
             // first.
-            Load += dictionaryControl_Load1;
+            Load += DictionaryControl_ReadAuthorization;
 
             BTN_Dictionary.Click += BTN_Dictionary_Click;
             BTN_Dict_AddWord.Click += BTN_Dict_AddWord_Click;
@@ -68,7 +68,7 @@ namespace DomainGenie.WinGui.Controls
 
 
 
-        private void dictionaryControl_Load1(object sender, EventArgs e)
+        private void DictionaryControl_ReadAuthorization(object sender, EventArgs e)
         {
             if (FindForm() is Forms.WinGUIMain parent)
             {
@@ -132,8 +132,8 @@ namespace DomainGenie.WinGui.Controls
         private void listView_RetrieveVirtualItem(object sender, RetrieveVirtualItemEventArgs e)
         {
             // In virtual mode every index below VirtualListSize is requested here. VirtualListSize
-            // is set to lvi.Length, so each slot must hold an item.
-            e.Item = lvi[e.ItemIndex];
+            // is set to wordItems.Length, so each slot must hold an item.
+            e.Item = wordItems[e.ItemIndex];
         }
 
         private void listView_DrawItem(object sender, DrawListViewItemEventArgs e)
@@ -169,31 +169,24 @@ namespace DomainGenie.WinGui.Controls
         private void DictionaryControl_Load(object sender, EventArgs e)
         {
             var location = Assembly.GetExecutingAssembly().Location;
-            vlcInstallDirectory = Path.GetDirectoryName(location) as string; ;
+            installDirectory = Path.GetDirectoryName(location);
 
             ddDict.SelectedIndex = 0;
-
-            _listDict = new Dictionary<int[], string>();
-
-            var currentAssembly = Assembly.GetExecutingAssembly();
-            var curDir = currentAssembly.Location;
-
-            vlcInstallDirectory = Path.GetDirectoryName(curDir);
 
             _listDict = new Dictionary<int[], string>();
             var count = 0;
 
 
             // The word lists are the .txt files in a "dict" folder beside the assembly.
-            var directory = new System.IO.DirectoryInfo(vlcInstallDirectory + "\\dict");
-            FileInfo[] MP3File = directory.GetFiles("*.txt").OrderBy(file => file.Name, StringComparer.Ordinal).ToArray();
+            var directory = new System.IO.DirectoryInfo(installDirectory + "\\dict");
+            FileInfo[] dictionaryFiles = directory.GetFiles("*.txt").OrderBy(file => file.Name, StringComparer.Ordinal).ToArray();
             count = 1;
             // Index 0 is matched with the "-- Select Dictionary --" entry. Files then get 1, 2,
             // ... in name order, so the dropdown index picks the file at that position and the
             // dropdown text is never compared.
             _listDict.Add(new[] { 0, 0 }, "");
 
-            foreach (FileInfo file in MP3File)
+            foreach (FileInfo file in dictionaryFiles)
             {
                 var wordcount = 0;
                 using (StreamReader r = new StreamReader(new FileStream(file.FullName, FileMode.Open, FileAccess.Read), Encoding.UTF8))
@@ -229,7 +222,6 @@ namespace DomainGenie.WinGui.Controls
 
             // Get the random number based on the word count:            
             randomResult = rand.Next(listViewWords.VirtualListSize);
-            var ct = 0;
 
             var count = 0;
             // Get the listView word of that random row
@@ -238,13 +230,9 @@ namespace DomainGenie.WinGui.Controls
                 // Get the word based on the random row:
                 if (count > randomResult)
                 {
-
-
-                    ListViewItem item = new ListViewItem();
                     // New random rows start checked, so Add Domains takes them without a further
                     // click.
                     listViewRandom.Items.Add(listViewWords.Items[i].SubItems[0].Text, 1).Checked = true;
-                    ct++;
                     randomResult += rand.Next(listViewWords.VirtualListSize);
                 }
                 count++;
@@ -261,8 +249,7 @@ namespace DomainGenie.WinGui.Controls
             // VirtualMode must be off before Items.Clear below, because the Items collection
             // cannot be changed in virtual mode.
             listViewWords.VirtualMode = false;
-            lvi = null;
-            lvi = new ListViewItem[1];
+            wordItems = new ListViewItem[1];
             listViewWords.VirtualListSize = 0;
             listViewRandom.Items.Clear();
 
@@ -298,14 +285,14 @@ namespace DomainGenie.WinGui.Controls
                 }
             }
 
-            var blnResult = false;
+            var fileExists = false;
 
             // Dictionary file selected is in the appl root dict folder:
-            var domainfile = vlcInstallDirectory + @"\dict\" + name + ".txt";
+            var domainfile = installDirectory + @"\dict\" + name + ".txt";
 
             if (System.IO.File.Exists(domainfile))
             {
-                blnResult = true;
+                fileExists = true;
             }
             else
             {
@@ -314,13 +301,10 @@ namespace DomainGenie.WinGui.Controls
 
             var domain = string.Empty;
 
-            lvi = null;
-            lvi = new ListViewItem[1];
-
             // The array is sized from the line count taken at load. Reading below skips the same
             // zero-length lines, so the two counts agree only while the file is unchanged since
             // then.
-            lvi = new ListViewItem[wordcount];
+            wordItems = new ListViewItem[wordcount];
             var count = 0;
 
 
@@ -345,7 +329,7 @@ namespace DomainGenie.WinGui.Controls
                         }
                         domain = line.TrimEnd();
 
-                        lvi[count] = new ListViewItem(domain);
+                        wordItems[count] = new ListViewItem(domain);
                         count++;
                     }
                     sr.Close();
@@ -370,7 +354,7 @@ namespace DomainGenie.WinGui.Controls
             // "{0:0,0}" pads to two digits with a group separator: 0 shows "00", 1234 shows
             // "1,234".
             txtInfo.Text = string.Format("{0:0,0}  words loaded...", count);
-            SetupListview(blnResult);
+            SetupListview(fileExists);
         }
 
         private void SetupListview(bool blnVirtual)
@@ -388,7 +372,7 @@ namespace DomainGenie.WinGui.Controls
                 // on, so the first row request can be served.
                 listViewWords.RetrieveVirtualItem -= listView_RetrieveVirtualItem;
                 listViewWords.RetrieveVirtualItem += listView_RetrieveVirtualItem;
-                listViewWords.VirtualListSize = lvi.Length;
+                listViewWords.VirtualListSize = wordItems.Length;
                 listViewWords.VirtualMode = true;
                 listViewWords.OwnerDraw = true; // Support for Checkbox and Hover
                 listViewWords.DrawItem -= listView_DrawItem;
@@ -400,7 +384,7 @@ namespace DomainGenie.WinGui.Controls
             }
             else
             {
-                listViewWords.Items.AddRange(lvi);
+                listViewWords.Items.AddRange(wordItems);
             }
         }
 
@@ -429,8 +413,7 @@ namespace DomainGenie.WinGui.Controls
 
 
                 listViewWords.VirtualMode = false;
-                lvi = null;
-                lvi = new ListViewItem[1];
+                wordItems = new ListViewItem[1];
                 listViewWords.VirtualListSize = 0;
 
                 listViewRandom.Items.Clear();
@@ -449,7 +432,7 @@ namespace DomainGenie.WinGui.Controls
 
         //Domain methods
 
-        public static string ExtractDomainNameFromURL_Method2(string Url)
+        public static string ExtractDomainNameFromURL(string Url)
         {
             if (Url.Contains("://"))
             {
@@ -479,8 +462,8 @@ namespace DomainGenie.WinGui.Controls
                         if (i >= listViewWords.Items.Count)
                             continue;  // Skip if out of bounds
 
-                        // In virtual mode Items[i] comes from lvi. Checked flags therefore live on
-                        // those objects and are lost when lvi is replaced.
+                        // In virtual mode Items[i] comes from wordItems. Checked flags therefore
+                        // live on those objects and are lost when wordItems is replaced.
                         domain = listViewWords.Items[i].Text;
 
                         if (listViewWords.Items[i].Checked)
@@ -510,17 +493,17 @@ namespace DomainGenie.WinGui.Controls
                 return;
             }
 
-            string zdomain = string.Empty;
+            string domain = string.Empty;
             // CheckedIndices and CheckedItems hold the same rows in the same order.
             for (int i = 0; i < listViewRandom.CheckedIndices.Count; i++)
             {
-                zdomain = listViewRandom.CheckedItems[i].Text;
-                AddToDomains(zdomain);
+                domain = listViewRandom.CheckedItems[i].Text;
+                AddToDomains(domain);
             }
 
         }
 
-        private void AddToDomains(string zdomain)
+        private void AddToDomains(string domain)
         {
             if (!isAuthorized)
             {
@@ -535,9 +518,7 @@ namespace DomainGenie.WinGui.Controls
                 extension = "None";
             }
 
-            var blnresult = false;
-
-            var domainCount = 0;
+            var isDuplicate = false;
 
 
 
@@ -545,7 +526,6 @@ namespace DomainGenie.WinGui.Controls
 
             if (whoisControl != null)
             {
-                domainCount = whoisControl.CurrentDomListView.Items.Count;
                 foreach (ListViewItem listViewitem in whoisControl.CurrentDomListView.Items)
                 {
                     Console.WriteLine(listViewitem.Text);
@@ -558,51 +538,51 @@ namespace DomainGenie.WinGui.Controls
                 return;
             }
 
-            zdomain = zdomain.ToLower();
+            domain = domain.ToLower();
             //We only want the domain:
-            zdomain = ExtractDomainNameFromURL_Method2(zdomain);
+            domain = ExtractDomainNameFromURL(domain);
 
             //Cleanup and validation:
-            var int_foundletter = zdomain.IndexOf(".");
+            var foundIndex = domain.IndexOf(".");
 
-            if (int_foundletter != -1)
+            if (foundIndex != -1)
             {
-                if (int_foundletter < zdomain.LastIndexOf("."))
+                if (foundIndex < domain.LastIndexOf("."))
                 {
-                    zdomain = zdomain.Substring(int_foundletter + 1);
+                    domain = domain.Substring(foundIndex + 1);
                 }
             }
 
             // A word without a dot gets ".com", so "sunrise" becomes "sunrise.com".
-            if (zdomain.LastIndexOf(".") < 0)
+            if (domain.LastIndexOf(".") < 0)
             {
-                zdomain = zdomain + ".com";
+                domain = domain + ".com";
             }
 
-            int_foundletter = zdomain.IndexOf("/");
-            if (int_foundletter != -1)
+            foundIndex = domain.IndexOf("/");
+            if (foundIndex != -1)
             {
-                if (zdomain.Length > int_foundletter + 1)
+                if (domain.Length > foundIndex + 1)
                 {
-                    zdomain = zdomain.Substring(int_foundletter);
+                    domain = domain.Substring(foundIndex);
                 }
             }
 
-            int_foundletter = zdomain.IndexOf(":");
-            if (int_foundletter != -1)
+            foundIndex = domain.IndexOf(":");
+            if (foundIndex != -1)
             {
-                if (zdomain.Length > int_foundletter + 1)
+                if (domain.Length > foundIndex + 1)
                 {
-                    zdomain = zdomain.Substring(0, int_foundletter);
+                    domain = domain.Substring(0, foundIndex);
                 }
             }
 
-            int_foundletter = zdomain.IndexOf(";");
-            if (int_foundletter != -1)
+            foundIndex = domain.IndexOf(";");
+            if (foundIndex != -1)
             {
-                if (zdomain.Length > int_foundletter + 1)
+                if (domain.Length > foundIndex + 1)
                 {
-                    zdomain = zdomain.Substring(0, int_foundletter);
+                    domain = domain.Substring(0, foundIndex);
                 }
             }
 
@@ -612,7 +592,7 @@ namespace DomainGenie.WinGui.Controls
 
                 // Column 1 holds the domain, as added below. The comparison is against the already
                 // cleaned, lower-cased form.
-                if (zdomain.CompareTo(currDomain) == 0) { blnresult = true; }
+                if (domain.CompareTo(currDomain) == 0) { isDuplicate = true; }
             }
 
             // The ID is the row count before adding, so IDs run 0, 1, 2, ... while no rows are
@@ -620,21 +600,18 @@ namespace DomainGenie.WinGui.Controls
             var domID = whoisControl.CurrentDomListView.Items.Count.ToString();
 
             // If not a duplicate, add to the ListView.
-            if (!blnresult && zdomain.Length > 4)
+            if (!isDuplicate && domain.Length > 4)
             {
-                ListViewItem listitem = new ListViewItem();
-
                 // The column order is ID, domain, two blanks, "Unknown", extension, "Unknown". The
                 // duplicate check above reads column 1.
-                listitem = whoisControl.CurrentDomListView.Items.Add(domID, 1);
+                ListViewItem listitem = whoisControl.CurrentDomListView.Items.Add(domID, 1);
                 listitem.Checked = true;
-                listitem.SubItems.Add(zdomain);
+                listitem.SubItems.Add(domain);
                 listitem.SubItems.Add("");
                 listitem.SubItems.Add("");
                 listitem.SubItems.Add("Unknown");
                 listitem.SubItems.Add(extension);
                 listitem.SubItems.Add("Unknown");
-                domainCount = domainCount + 1;
 
             }
         }
