@@ -48,11 +48,11 @@ namespace BlackBox
 		private const int KEYEVENTF_EXTENDEDKEY = 1;
 		private const int KEYEVENTF_KEYUP = 2;
 
-		SqlParameter[] s_arParms=new SqlParameter[100];
+		SqlParameter[] _sqlParameters=new SqlParameter[100];
 		object[] state = new object[0];
 		string message = string.Empty;
-		string s_mstrConn = string.Empty;
-		string s_sProc = string.Empty;
+		string _connectionString = string.Empty;
+		string _procedureName = string.Empty;
 
 		private static bool bDataReceived = false;
 		private static bool bConnected = false;
@@ -74,16 +74,16 @@ namespace BlackBox
 		{
 			_loopsleep = loopsleep;
 			_action = action;
-			s_mstrConn = string.Empty;
-			s_sProc = string.Empty;
-			s_arParms = new SqlParameter[100];
+			_connectionString = string.Empty;
+			_procedureName = string.Empty;
+			_sqlParameters = new SqlParameter[100];
 
 			switch(_action)
 			{
 				case ZAction.SQLQuery:
-					s_mstrConn = (string)param[0];
-					s_sProc = (string)param[1];
-					s_arParms = (SqlParameter[])param[2];
+					_connectionString = (string)param[0];
+					_procedureName = (string)param[1];
+					_sqlParameters = (SqlParameter[])param[2];
 					break;
 				case ZAction.WebService:
 					break;
@@ -107,21 +107,19 @@ namespace BlackBox
 		/// </summary>
 		public static string GetRealAppPath()
 		{
-			string mstrPath = AppDomain.CurrentDomain.BaseDirectory;
+			string baseDirectory = AppDomain.CurrentDomain.BaseDirectory;
 
-			string path_bin = Path.Combine(mstrPath, "bin", "app.ini");
+			string appIniInBin = Path.Combine(baseDirectory, "bin", "app.ini");
 
-			if (File.Exists(path_bin))
+			if (File.Exists(appIniInBin))
 			{
-				return mstrPath + @"bin\";
+				return baseDirectory + @"bin\";
 			}
 
 			string exePath = Application.StartupPath;
 			// Appending the separator keeps both branches returning a folder that callers can
 			// append a file name to.
-			string result = exePath.EndsWith(@"\") ? exePath : exePath + @"\";
-
-			return result;
+			return exePath.EndsWith(@"\") ? exePath : exePath + @"\";
 		}
 		#endregion
 
@@ -148,7 +146,7 @@ namespace BlackBox
 
 		private static DateTime ConvertToEastern(DateTime MessageDate)
 		{
-			DateTime mdt = Convert.ToDateTime(MessageDate).ToUniversalTime();
+			DateTime utcDate = MessageDate.ToUniversalTime();
 
 			TimeSpan offset = TimeZone.CurrentTimeZone.GetUtcOffset(DateTime.Now);
 			TimeSpan addBack = new TimeSpan(0, 1, 0, 0);
@@ -156,9 +154,7 @@ namespace BlackBox
 			// The offset is read for the current moment, not for MessageDate. Example: with a
 			// local offset of minus five hours, 12:00 UTC becomes 08:00 after adding the hour
 			// back.
-			DateTime mdateTimeWithOffset =  mdt.Add(offset).Add(addBack);
-
-			return mdateTimeWithOffset;
+			return utcDate.Add(offset).Add(addBack);
 		}
 		public override void RecurringTaskCompleted(object state)
 		{ 
