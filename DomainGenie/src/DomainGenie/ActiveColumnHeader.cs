@@ -10,7 +10,7 @@ public class ActiveColumnHeader : ColumnHeader
 
         // Variables backing properties
         private StringAlignment fldVerticalAlignment;
-        private StringAlignment fldHorizontallAlignment;
+        private StringAlignment fldHorizontalAlignment;
         private string fldFormat;
 
         private SortOrderEnum _sortOrder;
@@ -45,7 +45,7 @@ public class ActiveColumnHeader : ColumnHeader
         private void Initialize()
         {
             // Default cell text alignment
-            fldHorizontallAlignment = StringAlignment.Center;
+            fldHorizontalAlignment = StringAlignment.Center;
             fldVerticalAlignment = StringAlignment.Center;
             fldFormat = string.Empty;
             _sortOrder = SortOrderEnum.Unsorted;
@@ -90,8 +90,8 @@ public class ActiveColumnHeader : ColumnHeader
         DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public StringAlignment CellHorizontalAlignment
         {
-            get { return fldHorizontallAlignment; }
-            set { fldHorizontallAlignment = value; }
+            get { return fldHorizontalAlignment; }
+            set { fldHorizontalAlignment = value; }
         }
 
         [Category("Cell Appearance"),
