@@ -40,16 +40,16 @@ public class NumericStringComparer : IComparer
     {
         if (x is ListViewItem lvi1 && y is ListViewItem lvi2)
         {
-            // Convert prices to numeric values for proper comparison
-            string priceText1 = lvi1.SubItems[columnIndex].Text;
-            string priceText2 = lvi2.SubItems[columnIndex].Text;
+            // Convert the cells to numeric values for proper comparison
+            string text1 = lvi1.SubItems[columnIndex].Text;
+            string text2 = lvi2.SubItems[columnIndex].Text;
 
-            if (double.TryParse(priceText1, out double price1) &&
-                double.TryParse(priceText2, out double price2))
+            if (double.TryParse(text1, out double value1) &&
+                double.TryParse(text2, out double value2))
             {
-                return sortOrder == SortOrder.Ascending ? price1.CompareTo(price2) : price2.CompareTo(price1);
+                return sortOrder == SortOrder.Ascending ? value1.CompareTo(value2) : value2.CompareTo(value1);
             }
-            return sortOrder == SortOrder.Ascending ? string.Compare(priceText1, priceText2) : string.Compare(priceText2, priceText1);
+            return sortOrder == SortOrder.Ascending ? string.Compare(text1, text2) : string.Compare(text2, text1);
         }
         return 0;
     }

@@ -141,11 +141,11 @@ using Microsoft.ML.Data;
 
             var domainName = parts[0]; // Get the part before the TLD
             double lengthScore = domainName.Length <= 15 ? 1.0 : 0.5; // Length scoring
-            double hyphenScore = Regex.IsMatch(domainName, @"^[a-zA-Z]+$") ? 1.0 : 0.5; // Alphabet only
-            double pronouncibilityScore = 1.0; // Basic assumption if no extraordinary transformation
+            double lettersOnlyScore = Regex.IsMatch(domainName, @"^[a-zA-Z]+$") ? 1.0 : 0.5; // Alphabet only
+            double pronounceabilityScore = 1.0; // Basic assumption if no extraordinary transformation
 
             // Average score based on these criteria
-            return (lengthScore + hyphenScore + pronouncibilityScore) / 3;
+            return (lengthScore + lettersOnlyScore + pronounceabilityScore) / 3;
         }
 
         /// <summary>
