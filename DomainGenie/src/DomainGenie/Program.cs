@@ -27,12 +27,8 @@ namespace DomainGenie
                 .AddJsonFile("appsettings.json", optional: true, reloadOnChange: true)
                 .Build();
 
-            // We can access config like this too if needed:
-            var apiEndpoint = Configuration["AppSettings:ApiEndpoint"];
-
-
             bool bInstanceCountOne = false;
-            using (Mutex mtex = new Mutex(true, "Local\\alneNex.slimKEYS.exe", out bInstanceCountOne))
+            using (Mutex mutex = new Mutex(true, "Local\\alneNex.slimKEYS.exe", out bInstanceCountOne))
             {
                 if (!bInstanceCountOne) return;
 
