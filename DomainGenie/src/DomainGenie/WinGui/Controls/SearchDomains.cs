@@ -19,7 +19,6 @@ namespace DomainGenie.WinGui.Controls
         }
         public SearchDomains(Dictionary<int, string> domainsList)
         {
-            _domainsList = new Dictionary<int, string>();
             // Keeps the caller's own dictionary, so later outside edits show here; null leaves
             // DomainsList null.
             _domainsList = domainsList;
